@@ -46,7 +46,7 @@ namespace P2DataMapResult
             Notes = new List<string>();
 
             string pathString2 = BaseObject.ApplicationFolder;
-            pathName = pathString2 + @"\UserComponet.mdb";
+            pathName = Path.Combine(pathString2, "UserComponet.mdb");
 
             // With no database file, every list stays empty but non-null, so lookups return empty
             // results instead of throwing.
@@ -185,7 +185,7 @@ namespace P2DataMapResult
 
                     if (row[this.C_NeedCheck] != null)
                     {
-                        nccomp.NeedCheck = (row[this.C_Pro2KeyV83].ToString() == "1")?true:false;
+                        nccomp.NeedCheck = (row[this.C_NeedCheck].ToString() == "1")?true:false;
                     }
 
                     this.AvailableComp.Add(nccomp);
