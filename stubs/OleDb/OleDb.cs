@@ -28,16 +28,14 @@ namespace System.Data.OleDb
         {
         }
 
-        public override int ExecuteNonQuery()
+        /// <summary>
+        /// Every way of running the command, ExecuteNonQuery and the adapter's reads among them,
+        /// comes through here.
+        /// </summary>
+        public override SqliteDataReader ExecuteReader(CommandBehavior behavior)
         {
             BindByPosition();
-            return base.ExecuteNonQuery();
-        }
-
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
-        {
-            BindByPosition();
-            return base.ExecuteDbDataReader(behavior);
+            return base.ExecuteReader(behavior);
         }
 
         /// <summary>
