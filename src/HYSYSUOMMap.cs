@@ -612,7 +612,7 @@ namespace P2DataMapResult
             // A new dictionary replaces any earlier one, so a repeated call to this public method
             // starts from a fresh table. Repeating a key within one call would throw
             // ArgumentException, because Add is used.
-            HYSYSPressureOffsetDic = new Dictionary<string, double>();
+            HYSYSPressureOffsetDic = new Dictionary<string, double>(StringComparer.OrdinalIgnoreCase);
             // Absolute units carry a zero offset, so the formula reduces to a plain ratio of
             // coefficients for them.
             HYSYSPressureOffsetDic.Add("kPa", 0.0);
@@ -758,8 +758,7 @@ namespace P2DataMapResult
             // Only PRES gets offsets. DPRES and every other class always return 0.
             if (unitClass == Common.UnitClassEnum.PRES)
             {
-                // This lookup only trims; it does not change case. A gauge key with different
-                // casing gets a coefficient but no offset.
+                // Like the coefficient lookup, this one trims and ignores case.
                 if (HYSYSPressureOffsetDic.ContainsKey(unitKey.Trim()))
                     offsetValue = HYSYSPressureOffsetDic[unitKey.Trim()];
             }
@@ -830,8 +829,11 @@ namespace P2DataMapResult
                 return valuein;
             }
 
-            // The unit keys are compared with exact case and no trimming. A pair not listed below,
-            // including identical units, falls through and returns the input value unchanged.
+            // The unit keys are compared upper-cased and trimmed, as the coefficient lookup matches
+            // them. A pair not listed below, including identical units, falls through and returns
+            // the input value unchanged.
+            souceUnitKey = souceUnitKey.ToUpper().Trim();
+            destinationUnitKey = destinationUnitKey.ToUpper().Trim();
             if (souceUnitKey == "R" && destinationUnitKey == "C")
             {
                 value = (valuein - 491.67) * 5.0 / 9.0;//unit class TEMP
@@ -899,10 +901,10 @@ namespace P2DataMapResult
         /// </summary>
         public static Common.DoubleValue GetConvertedValueToDefaultKey(Common.UnitClassEnum unitClass, Common.DoubleValue val)
         {
-            // GetDefault returns null for a class with no table or no default entry. Reading Unit
-            // then throws NullReferenceException, so this method needs a class that has a default.
-            // The rate type is always empty here.
-            return GetConvertedValue(unitClass, val, GetDefault(unitClass).Unit);
+            // GetDefault returns null for a class with no table or no default entry. The destination
+            // key is then null, so the caller's value comes back unconverted, as for an unknown
+            // unit. The rate type is always empty here.
+            return GetConvertedValue(unitClass, val, GetDefault(unitClass)?.Unit);
         }
 
         public static Common.DoubleValue GetConvertedValue(Common.UnitClassEnum unitClass, double val, string sourceUnitKey, string destinationUnitKey)

@@ -53,6 +53,8 @@ namespace P2DataMapResult.Tests
             Assert.Equal(0.1450377, coefficient.Value);
             Assert.Equal(0.0, offset);
             Assert.Equal(1.450377, HYSYSUOMMap.GetConvertedValue(UnitClassEnum.PRES, 10.0, "KPA ", "psia").Value, 9);
+            Assert.Equal(101.325, HYSYSUOMMap.GetConvertedValue(UnitClassEnum.PRES, 0.0, "kpag", "kPa").Value, 0.001);
+            Assert.Equal(212.0, HYSYSUOMMap.GetConvertedValue(UnitClassEnum.TEMP, 100.0, "c", " F ").Value, 9);
         }
 
         [Fact]
@@ -64,6 +66,8 @@ namespace P2DataMapResult.Tests
             Assert.Same(empty, HYSYSUOMMap.GetConvertedValue(UnitClassEnum.LENGTH, empty, "m"));
             DoubleValue metres = new DoubleValue("m", 1.0);
             Assert.Same(metres, HYSYSUOMMap.GetConvertedValue(UnitClassEnum.LENGTH, metres, "furlong"));
+            DoubleValue noDefault = new DoubleValue("m3/kg", 1.0);
+            Assert.Same(noDefault, HYSYSUOMMap.GetConvertedValueToDefaultKey(UnitClassEnum.SPVOL, noDefault));
         }
     }
 }
