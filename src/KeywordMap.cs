@@ -151,9 +151,7 @@ namespace P2DataMapResult
             MapData.Add(new P2ToHysysMapItem("DENSITY", "RACKETT", "Rackett Density setting", string.Empty));
 
 
-            // Lookups return the first match, so a later row with the same keyword and prefix as
-            // an earlier row is never returned.
-            MapData.Add(new P2ToHysysMapItem("SYSTEM", "LKP", "LKP", hysysDic["Lee-Kesler Plocker"]));
+            MapData.Add(new P2ToHysysMapItem("KVALUE", "LKP", "LKP", hysysDic["Lee-Kesler Plocker"]));
 
             MapData.Add(new P2ToHysysMapItem("KVALUE", "GPSA", "SW-PR", hysysDic["SW-PR"]));
         }

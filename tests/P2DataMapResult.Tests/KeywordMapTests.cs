@@ -11,6 +11,7 @@ namespace P2DataMapResult.Tests
         {
             Assert.Equal("GSD", P2ToHYSYSThomoMap.GetHysysPropertyKey("SYSTEM", "GS"));
             Assert.Equal("Steam84Pkg", P2ToHYSYSThomoMap.GetHysysPropertyKey("KVALUE", "GPSWATER"));
+            Assert.Equal("LKP", P2ToHYSYSThomoMap.GetHysysPropertyKey("KVALUE", "LKP"));
             Assert.Equal("KDSRK", P2ToHYSYSThomoMap.GetHysysPropertyKey("SYSTEM", "srkkd"));
             Assert.Equal(string.Empty, P2ToHYSYSThomoMap.GetHysysPropertyKey("ENTHALPY", "LK"));
             Assert.Equal(string.Empty, P2ToHYSYSThomoMap.GetHysysPropertyKey("SYSTEM", "NOSUCH"));
