@@ -216,8 +216,8 @@ namespace P2DataMapResult
             }
             if (p2.Name.Length > 0)
             {
-                // Names are stored upper-cased, but lookups use the input as given. A name
-                // therefore matches only when the caller passes it in upper case.
+                // Names are stored upper-cased, and lookups upper-case the input, so a name
+                // matches whatever its case.
                 m_hashMap6[p2.Name.ToUpper()] = p2;
             }
             // A formula shared by two or more components maps to none of them, so a lookup never
@@ -257,7 +257,7 @@ namespace P2DataMapResult
             temp = m_hashMap5[strP2] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap6[strP2] as P2Component;
+            temp = m_hashMap6[strP2.ToUpper()] as P2Component;
             if (temp != null)
                 return temp;
             temp = m_hashMap_Fomula[strP2] as P2Component;
@@ -292,7 +292,7 @@ namespace P2DataMapResult
             temp = m_hashMap5[strP2] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap6[strP2] as P2Component;
+            temp = m_hashMap6[strP2.ToUpper()] as P2Component;
             if (temp != null)
                 return temp;
             temp = m_hashMap_Fomula[strP2] as P2Component;

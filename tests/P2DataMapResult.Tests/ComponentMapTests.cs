@@ -23,11 +23,10 @@ namespace P2DataMapResult.Tests
             HYSYSComponent hysys = new HYSYSComponent("2", "74-82-8", "Methane", "Methane", "", "");
             map.Add(methane, aspen, hysys);
 
-            foreach (string key in new[] { "ID1", "ID2", "ID3", "ID4", "ID5", "METHANE", "CH4" })
+            foreach (string key in new[] { "ID1", "ID2", "ID3", "ID4", "ID5", "METHANE", "Methane", "CH4" })
             {
                 Assert.Same(methane, map.GetP2Component(key));
             }
-            Assert.Null(map.GetP2Component("Methane"));
             Assert.Same(aspen, methane.AspenComponent);
             Assert.Same(hysys, methane.HYSYSComponent);
         }
