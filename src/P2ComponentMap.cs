@@ -8,7 +8,7 @@ namespace P2DataMapResult
 		/// <summary>
 		/// Aspen匹配的组分
 		/// </summary>
-		internal AspenComponent m_apsenComp;
+		internal AspenComponent m_aspenComp;
 		/// <summary>
 		/// Hysys匹配的组分
 		/// </summary>
@@ -57,8 +57,8 @@ namespace P2DataMapResult
 
 		public AspenComponent AspenComponent
 		{
-			get { return m_apsenComp; }
-			set { m_apsenComp = value; }
+			get { return m_aspenComp; }
+			set { m_aspenComp = value; }
 		}
 
 		public HYSYSComponent HYSYSComponent
@@ -164,14 +164,14 @@ namespace P2DataMapResult
 
     public class P2ComponentMap
     {
-        Hashtable m_hashMap1 = new Hashtable();
-        Hashtable m_hashMap2 = new Hashtable();
-        Hashtable m_hashMap3 = new Hashtable();
-        Hashtable m_hashMap4 = new Hashtable();
-        Hashtable m_hashMap5 = new Hashtable();
-        Hashtable m_hashMap6 = new Hashtable();
-        Hashtable m_hashMap_Fomula = new Hashtable();
-        List<string> removedComp = new List<string>();
+        Hashtable m_primaryIdMap = new Hashtable();
+        Hashtable m_secondaryIdMap = new Hashtable();
+        Hashtable m_tertiaryIdMap = new Hashtable();
+        Hashtable m_quaternaryIdMap = new Hashtable();
+        Hashtable m_quinaryIdMap = new Hashtable();
+        Hashtable m_nameMap = new Hashtable();
+        Hashtable m_formulaMap = new Hashtable();
+        List<string> removedFormulas = new List<string>();
 
 		UserCompoent userComp = new UserCompoent();
 
@@ -187,7 +187,7 @@ namespace P2DataMapResult
         {
             // The Aspen and HYSYS components are attached before indexing. The same P2Component
             // instance is shared by every table it is entered into.
-            p2.m_apsenComp = aspen;
+            p2.m_aspenComp = aspen;
             p2.m_hysysComp = hysys;
 
             // Every identifier, the name and the formula must be non-null, because Length and the
@@ -196,43 +196,43 @@ namespace P2DataMapResult
             // in that table.
             if (p2.PrimaryId.Length > 0)
             {
-                m_hashMap1[p2.PrimaryId] = p2;
+                m_primaryIdMap[p2.PrimaryId] = p2;
             }
             if (p2.SecondaryId.Length > 0)
             {
-                m_hashMap2[p2.SecondaryId] = p2;
+                m_secondaryIdMap[p2.SecondaryId] = p2;
             }
             if (p2.TertiaryId.Length > 0)
             {
-                m_hashMap3[p2.TertiaryId] = p2;
+                m_tertiaryIdMap[p2.TertiaryId] = p2;
             }
             if (p2.QuaternaryId.Length > 0)
             {
-                m_hashMap4[p2.QuaternaryId] = p2;
+                m_quaternaryIdMap[p2.QuaternaryId] = p2;
             }
             if (p2.QuinaryId.Length > 0)
             {
-                m_hashMap5[p2.QuinaryId] = p2;
+                m_quinaryIdMap[p2.QuinaryId] = p2;
             }
             if (p2.Name.Length > 0)
             {
                 // Names are stored upper-cased, and lookups upper-case the input, so a name
                 // matches whatever its case.
-                m_hashMap6[p2.Name.ToUpper()] = p2;
+                m_nameMap[p2.Name.ToUpper()] = p2;
             }
             // A formula shared by two or more components maps to none of them, so a lookup never
             // returns an arbitrary one. On the second occurrence the entry is removed and the
-            // formula is recorded; from the third on, the removedComp check keeps it from being
+            // formula is recorded; from the third on, the removedFormulas check keeps it from being
             // re-added.
-            if (m_hashMap_Fomula.Contains(p2.Formula))
+            if (m_formulaMap.Contains(p2.Formula))
             {
                 //有多个P2组分相同，将其删除，防止漏组分
-                m_hashMap_Fomula.Remove(p2.Formula);
-                removedComp.Add(p2.Formula);
+                m_formulaMap.Remove(p2.Formula);
+                removedFormulas.Add(p2.Formula);
             }
-            else if (!removedComp.Contains(p2.Formula))
+            else if (!removedFormulas.Contains(p2.Formula))
             {
-                m_hashMap_Fomula[p2.Formula] = p2;
+                m_formulaMap[p2.Formula] = p2;
             }
         }
 
@@ -242,25 +242,25 @@ namespace P2DataMapResult
         /// </summary>
         private P2Component GetP2CompFromUserComp(string strP2)
         {
-            P2Component temp = m_hashMap1[strP2] as P2Component;
+            P2Component temp = m_primaryIdMap[strP2] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap2[strP2] as P2Component;
+            temp = m_secondaryIdMap[strP2] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap3[strP2] as P2Component;
+            temp = m_tertiaryIdMap[strP2] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap4[strP2] as P2Component;
+            temp = m_quaternaryIdMap[strP2] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap5[strP2] as P2Component;
+            temp = m_quinaryIdMap[strP2] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap6[strP2.ToUpper()] as P2Component;
+            temp = m_nameMap[strP2.ToUpper()] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap_Fomula[strP2] as P2Component;
+            temp = m_formulaMap[strP2] as P2Component;
             if (temp != null)
                 return temp;
 
@@ -277,25 +277,25 @@ namespace P2DataMapResult
             // The order of tables sets the priority. If a string is one component's PrimaryId and
             // another's name, the PrimaryId owner wins. The formula table is tried last among
             // direct keys.
-            P2Component temp = m_hashMap1[strP2] as P2Component;
+            P2Component temp = m_primaryIdMap[strP2] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap2[strP2] as P2Component;
+            temp = m_secondaryIdMap[strP2] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap3[strP2] as P2Component;
+            temp = m_tertiaryIdMap[strP2] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap4[strP2] as P2Component;
+            temp = m_quaternaryIdMap[strP2] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap5[strP2] as P2Component;
+            temp = m_quinaryIdMap[strP2] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap6[strP2.ToUpper()] as P2Component;
+            temp = m_nameMap[strP2.ToUpper()] as P2Component;
             if (temp != null)
                 return temp;
-            temp = m_hashMap_Fomula[strP2] as P2Component;
+            temp = m_formulaMap[strP2] as P2Component;
             if (temp != null)
                 return temp;
 
