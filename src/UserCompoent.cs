@@ -45,8 +45,7 @@ namespace P2DataMapResult
             NotConvertedComps = new List<string>();
             Notes = new List<string>();
 
-            string pathString2 = BaseObject.ApplicationFolder;
-            pathName = Path.Combine(pathString2, "UserComponet.mdb");
+            pathName = Path.Combine(BaseObject.ApplicationFolder, "UserComponet.mdb");
 
             // With no database file, every list stays empty but non-null, so lookups return empty
             // results instead of throwing.
@@ -156,15 +155,15 @@ namespace P2DataMapResult
                     if (row[this.C_NBP] != null)
                     {
                         string nbpStr = row[this.C_NBP].ToString().Trim();
-                        double nbpMW = 0;
+                        double nbp = 0;
                         if (!string.IsNullOrEmpty(nbpStr))
                         {
-                            double.TryParse(nbpStr, out nbpMW);
+                            double.TryParse(nbpStr, out nbp);
                             // NBP is built only when a value is present, so an empty cell leaves
                             // it null and the component cannot be property-defined.
                             if (row[this.C_NBPUnit] != null)
                             {
-                                nccomp.NBP = new DoubleValue(row[this.C_NBPUnit].ToString().Trim(), nbpMW);
+                                nccomp.NBP = new DoubleValue(row[this.C_NBPUnit].ToString().Trim(), nbp);
                             }
                         }
                     }
@@ -185,7 +184,7 @@ namespace P2DataMapResult
 
                     if (row[this.C_NeedCheck] != null)
                     {
-                        nccomp.NeedCheck = (row[this.C_NeedCheck].ToString() == "1")?true:false;
+                        nccomp.NeedCheck = row[this.C_NeedCheck].ToString() == "1";
                     }
 
                     this.AvailableComp.Add(nccomp);
@@ -214,7 +213,7 @@ namespace P2DataMapResult
         public void UpdateUserComponentTable()
         {
             strSelect = "SELECT * FROM UserComponent";
-            OleDbDataAdapter cmd;
+            OleDbDataAdapter adapter;
             OleDbConnection conn = null;
             DataSet ds = new DataSet();
 
@@ -231,10 +230,10 @@ namespace P2DataMapResult
                 {
                     return;
                 }
-                cmd = new OleDbDataAdapter(oleCmd);
-                OleDbCommandBuilder cb = new OleDbCommandBuilder(cmd);
+                adapter = new OleDbDataAdapter(oleCmd);
+                OleDbCommandBuilder cb = new OleDbCommandBuilder(adapter);
 
-                cmd.Fill(ds);
+                adapter.Fill(ds);
                 if (ds == null || ds.Tables == null || ds.Tables.Count == 0)
                 {
                     return;
@@ -281,18 +280,18 @@ namespace P2DataMapResult
                 {
                     string s1 = string.Format(P2Globalization.GetString("NotConvertedComps"), item, pathName);
                     DebugPrint.OutputDebugString(DebugLevel.Important, WarningLevel.Warning, s1);
-                    // find stays true only for keys that are absent from AvailableComp. Only those
-                    // get a new row, so keys already in the table are not added twice.
-                    bool find = true;
+                    // missing stays true only for keys that are absent from AvailableComp. Only
+                    // those get a new row, so keys already in the table are not added twice.
+                    bool missing = true;
                     foreach (NotConvertedComp nccomp in this.AvailableComp)
                     {
                         if (item == nccomp.Pro2Key)
                         {
-                            find = false;
+                            missing = false;
                             break;
                         }
                     }
-                    if (find)
+                    if (missing)
                     {
                         // A new row carries only the key, default units and the time it was added.
                         // Its MW, NBP and Density stay empty, so on the next load it falls into
@@ -312,7 +311,7 @@ namespace P2DataMapResult
                 // needs a primary key on UserComponent to build UPDATE statements for the changed
                 // NeedCheck values.
                 cb.GetInsertCommand();
-                cmd.Update(ds);
+                adapter.Update(ds);
                 return;
             }
             catch
@@ -349,10 +348,10 @@ namespace P2DataMapResult
                 {
                     return;
                 }
-                OleDbDataAdapter cmd = new OleDbDataAdapter(oleCmd);
-                OleDbCommandBuilder cb = new OleDbCommandBuilder(cmd);
+                OleDbDataAdapter adapter = new OleDbDataAdapter(oleCmd);
+                OleDbCommandBuilder cb = new OleDbCommandBuilder(adapter);
 
-                cmd.Fill(ds, "ConvertNotes");
+                adapter.Fill(ds, "ConvertNotes");
                 if (ds == null || ds.Tables == null || ds.Tables.Count == 0)
                 {
                     return;
@@ -371,11 +370,11 @@ namespace P2DataMapResult
                     addcmd.Parameters.AddWithValue("@IDNumber", ++i);
                     // A null file name or note is stored as an empty string, because AddWithValue
                     // with null sends no value.
-                    addcmd.Parameters.AddWithValue("@FileName", (object)fileName ?? string.Empty);
+                    addcmd.Parameters.AddWithValue("@FileName", fileName ?? string.Empty);
                     // The timestamp is stored as text in the current culture's format, not as a
                     // date value.
                     addcmd.Parameters.AddWithValue("@DateAndTime", System.DateTime.Now.ToString());
-                    addcmd.Parameters.AddWithValue("@Note", (object)item ?? string.Empty);
+                    addcmd.Parameters.AddWithValue("@Note", item ?? string.Empty);
                     addcmd.ExecuteNonQuery();
                 }
 
@@ -401,13 +400,13 @@ namespace P2DataMapResult
         /// Returns null when the connection cannot be opened or the query fails. The connection is
         /// closed before returning, since Fill reads every row into memory.
         /// </summary>
-        private DataSet GetDataSet(string sDatabasePahtAndName, string strSQL)
+        private DataSet GetDataSet(string sDatabasePathAndName, string strSQL)
         {
-            OleDbDataAdapter cmd;
+            OleDbDataAdapter adapter;
             OleDbConnection conn = null;
             DataSet ds = new DataSet();
             OleDbCommand oleCmd = new OleDbCommand(strSQL);
-            conn = OpenConnection(sDatabasePahtAndName);
+            conn = OpenConnection(sDatabasePathAndName);
             if (conn == null || conn.State != ConnectionState.Open)
             {
                 return null;
@@ -417,10 +416,10 @@ namespace P2DataMapResult
             {
                 return null;
             }
-            cmd = new OleDbDataAdapter(oleCmd);
+            adapter = new OleDbDataAdapter(oleCmd);
             try
             {
-                cmd.Fill(ds);
+                adapter.Fill(ds);
             }
             catch
             {
@@ -486,7 +485,7 @@ namespace P2DataMapResult
                     }
                     return outStrs;
                 }
-                return (List<string>)null;
+                return null;
             }
         }
 
