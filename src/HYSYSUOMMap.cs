@@ -681,7 +681,7 @@ namespace P2DataMapResult
                 {
                     // Value carries the default unit's coefficient, which is 1.0 in every table
                     // that has a default. It does not carry a measured quantity.
-                    du = new Common.DoubleValue(coeff.UnitKey, coeff.Coefficient) as Common.DoubleValue;
+                    du = new Common.DoubleValue(coeff.UnitKey, coeff.Coefficient);
                     break;
                 }
 
@@ -730,7 +730,7 @@ namespace P2DataMapResult
                 if (coeff.UnitKey.ToUpper().Trim() == unitKey.ToUpper().Trim())
                 {
                     // The trimmed table spelling is returned, not the caller's spelling.
-                    du = new Common.DoubleValue(coeff.UnitKey.Trim(), coeff.Coefficient) as Common.DoubleValue;
+                    du = new Common.DoubleValue(coeff.UnitKey.Trim(), coeff.Coefficient);
                     break;
                 }
             }
@@ -820,11 +820,11 @@ namespace P2DataMapResult
         /// <summary>
         /// Converting temperature units
         /// </summary>    
-        public static double GetTempConvertedValue(double valuein, string souceUnitKey, string destinationUnitKey)
+        public static double GetTempConvertedValue(double valuein, string sourceUnitKey, string destinationUnitKey)
         {
             double value = valuein;
             // An empty key returns the value unchanged.
-            if (string.IsNullOrEmpty(souceUnitKey) || string.IsNullOrEmpty(destinationUnitKey))
+            if (string.IsNullOrEmpty(sourceUnitKey) || string.IsNullOrEmpty(destinationUnitKey))
             {
                 return valuein;
             }
@@ -832,57 +832,57 @@ namespace P2DataMapResult
             // The unit keys are compared upper-cased and trimmed, as the coefficient lookup matches
             // them. A pair not listed below, including identical units, falls through and returns
             // the input value unchanged.
-            souceUnitKey = souceUnitKey.ToUpper().Trim();
+            sourceUnitKey = sourceUnitKey.ToUpper().Trim();
             destinationUnitKey = destinationUnitKey.ToUpper().Trim();
-            if (souceUnitKey == "R" && destinationUnitKey == "C")
+            if (sourceUnitKey == "R" && destinationUnitKey == "C")
             {
                 value = (valuein - 491.67) * 5.0 / 9.0;//unit class TEMP
             }
-            else if (souceUnitKey == "R" && destinationUnitKey == "F")
+            else if (sourceUnitKey == "R" && destinationUnitKey == "F")
             {
                 value = (valuein - 459.67);//unit class TEMP
             }
-            else if (souceUnitKey == "R" && destinationUnitKey == "K")
+            else if (sourceUnitKey == "R" && destinationUnitKey == "K")
             {
                 value = valuein * 5.0 / 9.0;//unit class TEMP
             }
-            else if (souceUnitKey == "C" && destinationUnitKey == "R")
+            else if (sourceUnitKey == "C" && destinationUnitKey == "R")
             {
                 value = valuein * 1.8 + 491.67;//unit class TEMP
             }
-            else if (souceUnitKey == "C" && destinationUnitKey == "F")
+            else if (sourceUnitKey == "C" && destinationUnitKey == "F")
             {
                 // For example, 100 C becomes 100 * 1.8 + 32 = 212 F.
                 value = valuein * 1.8 + 32.0;//unit class TEMP
             }
-            else if (souceUnitKey == "C" && destinationUnitKey == "K")
+            else if (sourceUnitKey == "C" && destinationUnitKey == "K")
             {
                 value = valuein + 273.15;//unit class TEMP
             }
-            else if (souceUnitKey == "F" && destinationUnitKey == "R")
+            else if (sourceUnitKey == "F" && destinationUnitKey == "R")
             {
                 value = valuein + 459.67;//unit class TEMP
             }
-            else if (souceUnitKey == "F" && destinationUnitKey == "C")
+            else if (sourceUnitKey == "F" && destinationUnitKey == "C")
             {
                 value = (valuein - 32.0) * 5.0 / 9.0;//unit class TEMP
             }
-            else if (souceUnitKey == "F" && destinationUnitKey == "K")
+            else if (sourceUnitKey == "F" && destinationUnitKey == "K")
             {
                 // Adding 459.67 moves the value to Rankine, and multiplying by 5/9 gives Kelvin.
                 // For example, 32 F gives 491.67 * 5/9 = 273.15 K.
                 value = (valuein + 459.67) * 5.0 / 9.0;//unit class TEMP
             }
-            else if (souceUnitKey == "K" && destinationUnitKey == "C")
+            else if (sourceUnitKey == "K" && destinationUnitKey == "C")
             {
 
                 value = valuein - 273.15;//unit class TEMP
             }
-            else if (souceUnitKey == "K" && destinationUnitKey == "R")
+            else if (sourceUnitKey == "K" && destinationUnitKey == "R")
             {
                 value = valuein * 1.8;//unit class TEMP
             }
-            else if (souceUnitKey == "K" && destinationUnitKey == "F")
+            else if (sourceUnitKey == "K" && destinationUnitKey == "F")
             {
                 // For example, 273.15 K gives 491.67 - 459.67 = 32 F.
                 value = valuein * 1.8 - 459.67;//unit class TEMP
