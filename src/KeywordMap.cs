@@ -27,7 +27,7 @@ namespace P2DataMapResult
         {
             SetP2ToHysysThomoMap();
             SetEnthalpyThermoList();
-            SetDensityThermoListt();
+            SetDensityThermoList();
             SetActivityProperties();
         }
 
@@ -36,9 +36,6 @@ namespace P2DataMapResult
         /// </summary>
         public static string GetHysysPropertyKey(string p2Key, string p2PropertyName)
         {
-            // Returned unchanged when nothing matches, so callers get an empty string rather than
-            // null.
-            string value = string.Empty;
             // An empty or unbuilt MapData yields the empty string.
             if (MapData != null && MapData.Count > 0)
             {
@@ -58,7 +55,8 @@ namespace P2DataMapResult
                 }
             }
 
-            return value;
+            // When nothing matches, callers get an empty string rather than null.
+            return string.Empty;
         }
 
         /// <summary>
@@ -190,7 +188,7 @@ namespace P2DataMapResult
         /// <summary>
         /// Density Thermo 集合
         /// </summary>
-        private static void SetDensityThermoListt()
+        private static void SetDensityThermoList()
         {
             if (DensityThermoList == null)
             {
