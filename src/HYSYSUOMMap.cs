@@ -11,7 +11,7 @@ namespace P2DataMapResult
     {
         /// <summary>
         /// Get and Set the HYSYS Unit Conversion Factor and BaseUnit 
-        /// dictionary. _hysysUOM["TEMP"] will produce a List of HYSYSUOMCoef, 
+        /// dictionary. HYSYSUOM["TEMP"] will produce a List of HYSYSUOMCoef, 
         /// each of which contains a string unit key and a double unit coefficient
         /// The dictionary key is the Unit Class
         /// </summary>
@@ -605,7 +605,7 @@ namespace P2DataMapResult
         /// <summary>
         /// The set PRESSURE Offset function is called whenever the class is initialized
         /// The Offset variable is getting populated. This function call is independent from the constructor order
-        /// made by the program due to the pass in the variable _hysysPressureOffsetDic
+        /// made by the program due to the pass in the variable HYSYSPressureOffsetDic
         /// </summary>           	   
         public static void SetPressurOffSet()
         {
